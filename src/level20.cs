@@ -1,0 +1,43 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Shows play only when the saved level value equals 20.
+/// </summary>
+[Serializable]
+public class level20 : MonoBehaviour
+{
+	public int levelReached20;
+
+	public GameObject play;
+
+	public GameObject on;
+
+	public virtual void Start()
+	{
+		play.gameObject.active = false;
+		on.gameObject.active = true;
+	}
+
+	public virtual void Update()
+	{
+		if (levelReached20 == 20)
+		{
+			play.gameObject.active = true;
+			on.gameObject.active = false;
+		}
+		else if (levelReached20 == 0)
+		{
+			play.gameObject.active = false;
+			on.gameObject.active = true;
+		}
+	}
+
+	/// <summary>
+	/// Main is not called by Unity itself, so the saved value is loaded only on an explicit call.
+	/// </summary>
+	public virtual void Main()
+	{
+		levelReached20 = PlayerPrefs.GetInt("SavedLevel20");
+	}
+}

@@ -1,0 +1,28 @@
+using UnityEngine;
+
+[System.Serializable]
+public class playmain : MonoBehaviour {
+
+
+	public GUIText Playmain;
+
+	public virtual void Start () {
+	
+	}
+	
+	public virtual void Update () {
+		Color textColor = Playmain.color;
+		// Alpha cycles every 2π/5 ≈ 1.26 s and is below zero for half of each cycle.
+		textColor.a = Mathf.Sin(Time.time * 5);
+		Playmain.color = textColor;
+		
+		int index;
+		Touch currentTouch;
+		for (index = 0, currentTouch = new Touch(); index < Input.touches.Length;) {
+			currentTouch = Input.touches[index];
+			if (currentTouch.phase == TouchPhase.Stationary && Playmain.HitTest(currentTouch.position))
+				Application.LoadLevel("levelmenu");
+			index++;
+		}
+	}
+}
