@@ -34,7 +34,7 @@ public class deneme : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Main is not a Unity message, so levelReached3 is read only if something calls this.
+	/// Called before Start, as UnityScript's Main is, so levelReached3 is loaded when the lock starts.
 	/// </summary>
 	public virtual void Main()
 	{

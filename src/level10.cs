@@ -34,7 +34,7 @@ public class level10 : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Main is not called by Unity itself, so the saved value is loaded only on an explicit call.
+	/// Called before Start, as UnityScript's Main is, so the saved value is loaded when the lock starts.
 	/// </summary>
 	public virtual void Main()
 	{

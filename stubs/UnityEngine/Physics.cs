@@ -34,6 +34,7 @@ namespace UnityEngine
     public struct WheelFrictionCurve
     {
         public float stiffness;
+        public override string ToString() => stiffness.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
 
     public class WheelCollider : Collider
