@@ -41,7 +41,7 @@ public class RuleTests
         game.Run("set Tractor Rigidbody.velocity 0,30,30\ntouch Stationary GasPedal\nframe");
         Assert.Equal((0f, 0f), (Wheel("Wheel_RL").motorTorque, Wheel("Wheel_RR").motorTorque));
         var drift = Free(car: 6);
-        drift.Run("set car6 Rigidbody.velocity 42,0,0\ntouch Stationary GasPedal\nframe");
+        drift.Run("touch Stationary GasPedal\nframe\nset car6 Rigidbody.velocity 42,0,0\ntouch Stationary GasPedal\nframe");
         Assert.All(new[] { "Wheel_FL6", "Wheel_FR6", "Wheel_RL6", "Wheel_RR6" }, w => Assert.Equal(0, Wheel(w).motorTorque));
     }
 
@@ -55,8 +55,12 @@ public class RuleTests
                 game.Run($"touch Moved {point}\nframe");
         var wheel = Get<DireksiyonAndroid>("Direksiyon");
         Assert.Equal(1, wheel.EgimiAl());
+        foreach (var _ in new[] { 1, 2, 3, 4, 5, 6 })
+            foreach (var point in new[] { "254,244", "54,244", "54,144", "54,44", "254,44", "254,144" })
+                game.Run($"touch Moved {point}\nframe");
+        Assert.Equal(-1, wheel.EgimiAl());
         game.Run("touch Ended 254,144\nframe\nframe 10");
-        Assert.Equal(460 / 500f, wheel.EgimiAl(), 5);
+        Assert.Equal(-460 / 500f, wheel.EgimiAl(), 5);
     }
 
     [Fact]
