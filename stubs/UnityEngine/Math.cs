@@ -10,7 +10,7 @@ namespace UnityEngine
         public Vector2(float x, float y) { this.x = x; this.y = y; }
         public static Vector2 zero => new Vector2(0, 0);
         public static Vector2 up => new Vector2(0, 1);
-        public float magnitude => MathF.Sqrt(x * x + y * y);
+        internal float magnitude => MathF.Sqrt(x * x + y * y);
         public Vector2 normalized => magnitude > 0 ? this * (1 / magnitude) : zero;
 
         // Unsigned, 0 to 180 degrees.
@@ -44,8 +44,8 @@ namespace UnityEngine
 
     public struct Quaternion
     {
-        public float x, y, z, w;
-        public Quaternion(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
+        internal float x, y, z, w;
+        internal Quaternion(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
         public static Quaternion identity => new Quaternion(0, 0, 0, 1);
 
         public static Quaternion Euler(float x, float y, float z) =>
