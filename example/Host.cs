@@ -18,7 +18,6 @@ public class Host
     readonly TextWriter output;
     readonly HashSet<Behaviour> awoken = new HashSet<Behaviour>(), started = new HashSet<Behaviour>();
     readonly List<Touch> touches = new List<Touch>();
-    public string scene;
 
     public Host(string scene, TextWriter output)
     {
@@ -36,7 +35,6 @@ public class Host
         awoken.Clear();
         started.Clear();
         Scenes.Build(name);
-        scene = name;
         Send("Awake");
     }
 
