@@ -140,13 +140,14 @@ public class Host
     }
 
     // The active object of that name, or else any.
-    public static GameObject Named(string name) =>
-        GameObject.Find(name) ?? GameObject.sceneObjects.Find(go => go.name == name) ?? throw new ArgumentException("no object " + name);
+    static GameObject Lookup(string name) => GameObject.Find(name) ?? GameObject.sceneObjects.Find(go => go.name == name);
+
+    public static GameObject Named(string name) => Lookup(name) ?? throw new ArgumentException("no object " + name);
 
     // The centre of a named object's GUI element, or X,Y in screen pixels.
     static Vector2 Point(string target)
     {
-        var element = (GUIElement)GameObject.sceneObjects.Find(go => go.name == target)?.GetComponent(typeof(GUIElement));
+        var element = (GUIElement)Lookup(target)?.GetComponent(typeof(GUIElement));
         return element ? element.pixelInset.center : Vector(target);
     }
 

@@ -212,26 +212,25 @@ public static class Scenes
             else if (front) mesh.AddComponent<yanlamaön>().CorrespondingCollider = collider;
             else mesh.AddComponent<yanlamaarka>().CorrespondingCollider = collider;
             if (front) return collider;
+            var mark = Shown("SkidMark_" + side + n);
             if (drift)
             {
                 var smoke = mesh.AddComponent<duman>();
-                (smoke.CorrespondingCollider, smoke.skidMarkPrefab, smoke.skidSmoke) = (collider, Shown("SkidMark_" + side + n), Shown("Smoke_" + side + n));
+                (smoke.CorrespondingCollider, smoke.skidMarkPrefab, smoke.skidSmoke) = (collider, mark, Shown("Smoke_" + side + n));
             }
             else
             {
                 var marks = mesh.AddComponent<SkidMarks2>();
-                (marks.CorrespondingCollider, marks.skidMarkPrefab) = (collider, Shown("SkidMark_" + side + n));
+                (marks.CorrespondingCollider, marks.skidMarkPrefab) = (collider, mark);
             }
             return collider;
         }
-        control.Wheel_FL = Wheel("FL", -0.8f, 1.3f, true);
-        control.Wheel_FR = Wheel("FR", 0.8f, 1.3f, true);
-        control.Wheel_RL = Wheel("RL", -0.8f, -1.3f, false);
-        control.Wheel_RR = Wheel("RR", 0.8f, -1.3f, false);
+        var (fl, fr, rl, rr) = (Wheel("FL", -0.8f, 1.3f, true), Wheel("FR", 0.8f, 1.3f, true), Wheel("RL", -0.8f, -1.3f, false), Wheel("RR", 0.8f, -1.3f, false));
+        (control.Wheel_FL, control.Wheel_FR, control.Wheel_RL, control.Wheel_RR) = (fl, fr, rl, rr);
         var front = car.AddComponent<AntiRollBar>();
-        (front.WheelL, front.WheelR) = ((WheelCollider)control.Wheel_FL, (WheelCollider)control.Wheel_FR);
+        (front.WheelL, front.WheelR) = (fl, fr);
         var rear = car.AddComponent<AntiRollBar>();
-        (rear.WheelL, rear.WheelR) = ((WheelCollider)control.Wheel_RL, (WheelCollider)control.Wheel_RR);
+        (rear.WheelL, rear.WheelR) = (rl, rr);
         return car;
     }
 }
