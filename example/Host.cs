@@ -183,6 +183,7 @@ public class Host
     {
         null => "null",
         Component c => c ? c.gameObject.name : "null",
+        Material m => m ? m.color.ToString() : "null",
         UnityEngine.Object o => o ? o.name : "null",
         IFormattable f => f.ToString(null, CultureInfo.InvariantCulture),
         IEnumerable e and not string => "[" + string.Join(" ", e.Cast<object>().Select(Text)) + "]",
