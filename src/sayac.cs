@@ -71,9 +71,8 @@ public class sayac : MonoBehaviour
 		var num2 = touches.Length;
 		while (num < num2)
 		{
-			// Stationary fires on every frame a finger rests still on the arrow, so holding it
-			// keeps stepping through cars each such frame instead of once per tap.
-			if (touches[num].phase == TouchPhase.Stationary && ok.HitTest(touches[num].position))
+			// Began comes once per tap, so each tap steps one car however long the finger rests.
+			if (touches[num].phase == TouchPhase.Began && ok.HitTest(touches[num].position))
 			{
 				say++;
 				// Wraps past the last car: 7 plus 1 becomes 8 and is reset to 1.
@@ -170,8 +169,8 @@ public class sayac : MonoBehaviour
 		var num4 = touches2.Length;
 		while (num3 < num4)
 		{
-			// Left arrow uses the same Stationary rule and steps backwards.
-			if (touches2[num3].phase == TouchPhase.Stationary && solok.HitTest(touches2[num3].position))
+			// Left arrow uses the same Began rule and steps backwards.
+			if (touches2[num3].phase == TouchPhase.Began && solok.HitTest(touches2[num3].position))
 			{
 				say--;
 				// Wraps before the first car: 1 minus 1 becomes 0 and is reset to 7.

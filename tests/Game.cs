@@ -22,11 +22,11 @@ public class Game
         host = new Host(scene, output);
     }
 
-    // Starts in the level menu: the steering wheel option, car number `car` by the right arrow, then free.
+    // Starts in the level menu: the steering wheel option, car number `car` by taps on the right arrow, then free.
     public static Game Free(int car = 1, bool wheel = false)
     {
         var game = new Game("levelmenu");
-        game.Run((wheel ? "touch Began direksiyonon\n" : "") + $"frame\ntouch Stationary ok\nframe {car - 1}\ntouch Ended free\nframe\nframe");
+        game.Run((wheel ? "touch Began direksiyonon\n" : "") + $"frame\ntouch Began ok\nframe {car - 1}\ntouch Ended free\nframe\nframe");
         return game;
     }
 

@@ -79,9 +79,11 @@ public class MenuTests
     public void RightArrowPicksNextCarAndFreeShowsIt()
     {
         var game = new Game("levelmenu");
-        game.Run("touch Began ok\nframe");
+        game.Run("touch Stationary ok\nframe");
         Assert.True(Shown("car1"));
-        game.Run("touch Stationary ok\nframe 2");
+        game.Run("touch Began ok\nframe\ntouch Stationary ok\nframe 3\ntouch Ended ok\nframe");
+        Assert.True(Shown("car2"));
+        game.Run("touch Began ok\nframe");
         Assert.Equal(new[] { false, false, true, false, false, false, false }, new[] { Shown("car1"), Shown("car2"), Shown("car3"), Shown("car4"), Shown("car5"), Shown("car6"), Shown("car7") });
         Assert.True(sayac.car3s);
         game.Run("touch Ended free\nframe\nframe");

@@ -9,11 +9,11 @@ public class RuleTests
     public void CarPickerWrapsBothWaysAndFreeFollowsLastCar()
     {
         var game = new Game("levelmenu");
-        game.Run("touch Stationary solok\nframe");
+        game.Run("touch Began solok\nframe");
         Assert.Equal((false, true, true), (Shown("car1"), Shown("car7"), sayac.car7s));
-        game.Run("touch Stationary ok\nframe");
+        game.Run("touch Began ok\nframe");
         Assert.Equal((true, false, true, false), (Shown("car1"), Shown("car7"), sayac.car1s, sayac.car7s));
-        game.Run("touch Stationary solok\nframe\ntouch Ended free\nframe\nframe");
+        game.Run("touch Began solok\nframe\ntouch Ended free\nframe\nframe");
         Assert.Equal((false, true), (Shown("Tractor"), Shown("car7")));
     }
 
