@@ -50,27 +50,31 @@ public class CarControl : MonoBehaviour {
         WheelHit hit;
         int i = 0;
         Touch[] touches = Input.touches;
-        // All driving logic runs once per touch. With no touches, torque, brakes, Speed and pitch
-        // keep the previous frame's values.
+        // Speed, gears, pitch, steering and the skid sound follow every frame. Gas, torque and brakes
+        // run once per touch; with no touches they keep the previous frame's values.
+        // m/s to km/h: 10 m/s reads 36.
+        this.Speed = ( this.rigidbody ).velocity.magnitude * 3.6f;
+        ( this.rigidbody ).drag = ( this.rigidbody ).velocity.magnitude / 100;
+        // Mean front-wheel rpm times the current ratio. 300 rpm at ratio 4 gives 1200.
+        // CurrentGear must be a valid index into GearRatio.
+        this.EngineRPM = (this.Wheel_FL.rpm + this.Wheel_FR.rpm) / 2 * (float) this.GearRatio[(int) this.CurrentGear];
+        this.ShiftGears ();
+        ( this.audio ).pitch = Mathf.Abs ( (float) this.EngineRPM / (float) this.MaxEngineRPM ) + 0.75f;
+        if (!((float) ( this.audio ).pitch <= 2)) ( this.audio ).pitch = 2;
+        // EgimiAl stays in -1..1, so the steer angle stays within ±SteerAngle degrees.
+        this.Wheel_FL.steerAngle = (float) this.SteerAngle * (float) this.direksiyonAndroid.EgimiAl ();
+        this.Wheel_FR.steerAngle = (float) this.SteerAngle * (float) this.direksiyonAndroid.EgimiAl ();
+        hit = new WheelHit();
+        this.Wheel_FR.GetGroundHit ( out hit );
+        // Skid sound follows the front-right wheel alone, on when |sidewaysSlip| exceeds 1.5.
+        if (!(Mathf.Abs ( hit.sidewaysSlip ) <= 1.5f)) this.skidAudio.enabled = true; else this.skidAudio.enabled = false;
         for (int count = ((System.Array)(touches)).Length; i<count; i++) {
             // Gas gives +1 when vitesmi is true and -1 otherwise. The Ended branch does no hit
             // test, so lifting any finger anywhere releases the gas.
             if (touches[i].phase == TouchPhase.Stationary && ( this.GasButton ).HitTest ( touches[i].position )) if (this.vitesmi) this.motorInputTouch = 1; else this.motorInputTouch = -1; else if (touches[i].phase == TouchPhase.Ended && this.GasButton != null) this.motorInputTouch = 0;
             // Toggled only on Began, so a held finger flips the direction once.
             if (touches[i].phase == TouchPhase.Began && ( this.vites ).HitTest ( touches[i].position )) if (this.vitesmi) this.vitesmi = false; else this.vitesmi = true;
-            // m/s to km/h: 10 m/s reads 36.
-            this.Speed = ( this.rigidbody ).velocity.magnitude * 3.6f;
-            ( this.rigidbody ).drag = ( this.rigidbody ).velocity.magnitude / 100;
-            // Mean front-wheel rpm times the current ratio. 300 rpm at ratio 4 gives 1200.
-            // CurrentGear must be a valid index into GearRatio.
-            this.EngineRPM = (this.Wheel_FL.rpm + this.Wheel_FR.rpm) / 2 * (float) this.GearRatio[(int) this.CurrentGear];
-            this.ShiftGears ();
             this.motorInput = this.motorInputTouch;
-            ( this.audio ).pitch = Mathf.Abs ( (float) this.EngineRPM / (float) this.MaxEngineRPM ) + 0.75f;
-            if (!((float) ( this.audio ).pitch <= 2)) ( this.audio ).pitch = 2;
-            // EgimiAl stays in -1..1, so the steer angle stays within ±SteerAngle degrees.
-            this.Wheel_FL.steerAngle = (float) this.SteerAngle * (float) this.direksiyonAndroid.EgimiAl ();
-            this.Wheel_FR.steerAngle = (float) this.SteerAngle * (float) this.direksiyonAndroid.EgimiAl ();
             // Speed and maxSpeed are both km/h. Above the limit, drive torque is cut to zero.
             if (!((float) this.Speed <= (float) this.maxSpeed)) {
                 this.Wheel_RL.motorTorque = 0;
@@ -90,10 +94,6 @@ public class CarControl : MonoBehaviour {
                 this.Wheel_FL.brakeTorque = 0;
                 this.Wheel_FR.brakeTorque = 0;
             }
-            hit = new WheelHit();
-            this.Wheel_FR.GetGroundHit ( out hit );
-            // Skid sound follows the front-right wheel alone, on when |sidewaysSlip| exceeds 1.5.
-            if (!(Mathf.Abs ( hit.sidewaysSlip ) <= 1.5f)) this.skidAudio.enabled = true; else this.skidAudio.enabled = false;
             // Rear brakes hold 850 only while a touch rests Stationary on the brake pedal. Any
             // ending touch releases them.
             if (touches[i].phase == TouchPhase.Stationary && ( this.BrakeButton ).HitTest ( touches[i].position )) {

@@ -49,20 +49,24 @@ public class CarControldrift : MonoBehaviour {
         WheelHit hit;
         int i = 0;
         Touch[] touches = Input.touches;
+        this.Speed = ( this.rigidbody ).velocity.magnitude * 3.6f;
+        ( this.rigidbody ).drag = ( this.rigidbody ).velocity.magnitude / 100;
+        this.EngineRPM = (this.Wheel_FL.rpm + this.Wheel_FR.rpm) / 2 * (float) this.GearRatio[(int) this.CurrentGear];
+        this.ShiftGears ();
+        ( this.audio ).pitch = Mathf.Abs ( (float) this.EngineRPM / (float) this.MaxEngineRPM ) + 1;
+        if (!((float) ( this.audio ).pitch <= 2)) ( this.audio ).pitch = 2;
+        this.Wheel_FL.steerAngle = (float) this.SteerAngle * (float) this.direksiyonAndroid.EgimiAl ();
+        this.Wheel_FR.steerAngle = (float) this.SteerAngle * (float) this.direksiyonAndroid.EgimiAl ();
+        hit = new WheelHit();
+        this.Wheel_FR.GetGroundHit ( out hit );
+        // The skid threshold is 3 here, double the 1.5 used in CarControl.
+        if (!(Mathf.Abs ( hit.sidewaysSlip ) <= 3)) this.skidAudio.enabled = true; else this.skidAudio.enabled = false;
         for (int count = ((System.Array)(touches)).Length; i<count; i++) {
             // Lifting any finger anywhere sets gas back to zero, since this branch does no hit
             // test.
             if (touches[i].phase == TouchPhase.Stationary && ( this.GasButton ).HitTest ( touches[i].position )) if (this.vitesmi) this.motorInputTouch = 1; else this.motorInputTouch = -1; else if (touches[i].phase == TouchPhase.Ended && this.GasButton != null) this.motorInputTouch = 0;
             if (touches[i].phase == TouchPhase.Began && ( this.vites ).HitTest ( touches[i].position )) if (this.vitesmi) this.vitesmi = false; else this.vitesmi = true;
-            this.Speed = ( this.rigidbody ).velocity.magnitude * 3.6f;
-            ( this.rigidbody ).drag = ( this.rigidbody ).velocity.magnitude / 100;
-            this.EngineRPM = (this.Wheel_FL.rpm + this.Wheel_FR.rpm) / 2 * (float) this.GearRatio[(int) this.CurrentGear];
-            this.ShiftGears ();
             this.motorInput = this.motorInputTouch;
-            ( this.audio ).pitch = Mathf.Abs ( (float) this.EngineRPM / (float) this.MaxEngineRPM ) + 1;
-            if (!((float) ( this.audio ).pitch <= 2)) ( this.audio ).pitch = 2;
-            this.Wheel_FL.steerAngle = (float) this.SteerAngle * (float) this.direksiyonAndroid.EgimiAl ();
-            this.Wheel_FR.steerAngle = (float) this.SteerAngle * (float) this.direksiyonAndroid.EgimiAl ();
             // Above maxSpeed km/h, all four wheels lose drive torque.
             if (!((float) this.Speed <= (float) this.maxSpeed)) {
                 this.Wheel_RL.motorTorque = 0;
@@ -90,10 +94,6 @@ public class CarControldrift : MonoBehaviour {
                 this.Wheel_RL.brakeTorque = 0;
                 this.Wheel_RR.brakeTorque = 0;
             }
-            hit = new WheelHit();
-            this.Wheel_FR.GetGroundHit ( out hit );
-            // The skid threshold is 3 here, double the 1.5 used in CarControl.
-            if (!(Mathf.Abs ( hit.sidewaysSlip ) <= 3)) this.skidAudio.enabled = true; else this.skidAudio.enabled = false;
             // The brake pedal adds 1650 on the rear only. Releasing clears all four wheels, which
             // the idle 90 can set again on the next pass.
             if (touches[i].phase == TouchPhase.Stationary && ( this.BrakeButton ).HitTest ( touches[i].position )) {

@@ -26,6 +26,8 @@ public class DrivingTests
         Assert.True(Get<AudioSource>("Skid").enabled);
         Assert.Equal(36, Get<CarControl>("Tractor").Speed, 3);
         Assert.False(Shown("Finished"));
+        game.Run("set Tractor Rigidbody.velocity 0,0,0\nframe");
+        Assert.True(Shown("Finished"));
     }
 
     [Fact]
@@ -46,6 +48,8 @@ public class DrivingTests
         Assert.True(Get<AudioSource>("Skid5").enabled);
         Assert.Equal(1, Get<CarControldrift>("car5").CurrentGear);
         Assert.True(Get<AudioSource>("Blow5").isPlaying);
+        game.Run("set car5 Rigidbody.velocity 0,0,10\nframe");
+        Assert.Equal(36, Get<CarControldrift>("car5").Speed, 3);
     }
 
     [Fact]
@@ -60,6 +64,7 @@ public class DrivingTests
         Assert.Equal(1.8f, Wheel("Wheel_FL").steerAngle, 4);
         game.Run("touch Ended 254,144\nframe\nframe");
         Assert.Equal(0.172f, wheel.EgimiAl(), 5);
+        Assert.Equal(1.72f, Wheel("Wheel_FL").steerAngle, 4);
     }
 
     [Fact]
@@ -174,15 +179,15 @@ public class DrivingTests
     public void WheelMeshFollowsCollider()
     {
         var game = new Game("free");
-        game.Run("set Wheel_FL WheelCollider.steerAngle 30\nset Wheel_FL WheelCollider.rpm 100\nset Wheel_FL WheelCollider.sidewaysSlip 10\nframe 2");
-        var mesh = Get<Transform>("WheelMesh_FL");
-        Near(new Vector3(-0.8f, 0.35f, 1.3f), mesh.position);
+        game.Run("set Wheel_RL WheelCollider.steerAngle 30\nset Wheel_RL WheelCollider.rpm 100\nset Wheel_RL WheelCollider.sidewaysSlip 10\nframe 2");
+        var mesh = Get<Transform>("WheelMesh_RL");
+        Near(new Vector3(-0.8f, 0.35f, -1.3f), mesh.position);
         Near(Quaternion.Euler(12, 30, 0) * new Vector3(0, 0, 1), mesh.rotation * new Vector3(0, 0, 1));
-        game.Run("set Wheel_FL Transform.position -0.8,2,1.3\nset Wheel_FL WheelCollider.sidewaysSlip 11\nframe");
-        Near(new Vector3(-0.8f, 1.7f, 1.3f), mesh.position);
+        game.Run("set Wheel_RL Transform.position -0.8,2,-1.3\nset Wheel_RL WheelCollider.sidewaysSlip 11\nframe");
+        Near(new Vector3(-0.8f, 1.7f, -1.3f), mesh.position);
         Assert.DoesNotContain(GameObject.sceneObjects, go => go.name == "SlipEffect(Clone)");
-        game.Run("set Wheel_FL Transform.position -0.8,0.5,1.3\nframe");
-        Near(new Vector3(-0.8f, 0, 1.3f), Assert.Single(GameObject.sceneObjects, go => go.name == "SlipEffect(Clone)").transform.position);
+        game.Run("set Wheel_RL Transform.position -0.8,0.5,-1.3\nframe");
+        Near(new Vector3(-0.8f, 0, -1.3f), Assert.Single(GameObject.sceneObjects, go => go.name == "SlipEffect(Clone)").transform.position);
     }
 
     [Fact]
