@@ -22,10 +22,10 @@ public class blow : MonoBehaviour
 		var num2 = touches.Length;
 		while (num < num2)
 		{
-			// Play restarts the clip from the start on each Stationary frame.
+			// Play restarts a playing clip, so it is called only once the clip has stopped.
 			if (touches[num].phase == TouchPhase.Stationary)
 			{
-				if (GasButton.HitTest(touches[num].position))
+				if (GasButton.HitTest(touches[num].position) && !dg.isPlaying)
 				{
 					dg.Play();
 				}
