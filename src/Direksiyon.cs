@@ -25,7 +25,7 @@ public class Direksiyon : MonoBehaviour {
         this.direksiyonKonum = new Rect ( Screen.width - this.direksiyonEbat - 525, Screen.height - this.direksiyonEbat - 75, this.direksiyonEbat, this.direksiyonEbat );
         // The centre is in screen coordinates with a bottom-left origin, to match
         // Input.mousePosition. The same example gives y 720 - 389 - 128 = 203.
-        this.direksiyonMerkez = new Vector2 ( this.direksiyonKonum.x + (float) this.direksiyonKonum.width * 0.5000000f, Screen.height - (float) this.direksiyonKonum.y - (float) this.direksiyonKonum.height * 0.5000000f );
+        this.direksiyonMerkez = new Vector2 ( this.direksiyonKonum.x + this.direksiyonKonum.width * 0.5f, Screen.height - this.direksiyonKonum.y - this.direksiyonKonum.height * 0.5f );
         this.direksiyonEgim = 0;
     }
     public virtual   float  EgimiAl (){
@@ -34,15 +34,14 @@ public class Direksiyon : MonoBehaviour {
     public virtual   void  Update (){
         print ( this.direksiyonEgim );
         if (this.direksiyonTutuluyor) {
-            Vector2 mousePos = new Vector2();
-            mousePos = (Vector2) Input.mousePosition;
+            Vector2 mousePos = Input.mousePosition;
             // Vector2.Angle is unsigned (0..180), so the pointer's side of the centre picks the
             // sign on the next line.
             float angle = Vector2.Angle ( Vector2.up, mousePos - this.direksiyonMerkez );
             // Within 20 px of the centre the angle swings wildly with tiny moves, so those frames
             // add nothing.
-            if (!((float) Vector2.Distance ( mousePos, (Vector2) this.direksiyonMerkez ) <= 20)) if (!((float) mousePos.x <= (float) this.direksiyonMerkez.x)) this.direksiyonEgim -= (float) angle - (float) this.direksiyonEskiEgim; else this.direksiyonEgim += (float) angle - (float) this.direksiyonEskiEgim;
-            if (!((float) this.direksiyonEgim <= (float) this.maksimumDonusAcisi)) this.direksiyonEgim = this.maksimumDonusAcisi; else if (!((float) this.direksiyonEgim >= (float) -this.maksimumDonusAcisi)) this.direksiyonEgim = -this.maksimumDonusAcisi;
+            if (!(Vector2.Distance ( mousePos, this.direksiyonMerkez ) <= 20)) if (!(mousePos.x <= this.direksiyonMerkez.x)) this.direksiyonEgim -= angle - this.direksiyonEskiEgim; else this.direksiyonEgim += angle - this.direksiyonEskiEgim;
+            if (!(this.direksiyonEgim <= this.maksimumDonusAcisi)) this.direksiyonEgim = this.maksimumDonusAcisi; else if (!(this.direksiyonEgim >= -this.maksimumDonusAcisi)) this.direksiyonEgim = -this.maksimumDonusAcisi;
             // Storing this frame's angle means only the change since the last frame is applied.
             this.direksiyonEskiEgim = angle;
             if (Input.GetMouseButtonUp ( 0 )) this.direksiyonTutuluyor = false;
@@ -50,15 +49,15 @@ public class Direksiyon : MonoBehaviour {
             // The mouse y is flipped into GUI coordinates before testing the rect.
             if (Input.GetMouseButtonDown ( 0 )) if (this.direksiyonKonum.Contains ( new Vector2 ( Input.mousePosition.x, Screen.height - Input.mousePosition.y ) )) {
                 this.direksiyonTutuluyor = true;
-                this.direksiyonEskiEgim = Vector2.Angle ( Vector2.up, (Vector2) (Input.mousePosition - (Vector3) this.direksiyonMerkez) );
+                this.direksiyonEskiEgim = Vector2.Angle ( Vector2.up, Input.mousePosition - (Vector3) this.direksiyonMerkez );
             }
             float step;
             // When released, the wheel returns to 0 at direksiyonDuzelmeHizi degrees per second.
             // 200 × 0.02 s = 4 degrees per frame. A step larger than the remaining angle snaps to
             // 0.
-            if (!Mathf.Approximately ( 0, (float) this.direksiyonEgim )) {
-                step = (float) this.direksiyonDuzelmeHizi * Time.deltaTime;
-                if (!(Mathf.Abs ( step ) <= Mathf.Abs ( (float) this.direksiyonEgim ))) this.direksiyonEgim = 0; else if (!((float) this.direksiyonEgim <= 0)) this.direksiyonEgim -= (float) step; else this.direksiyonEgim += (float) step;
+            if (!Mathf.Approximately ( 0, this.direksiyonEgim )) {
+                step = this.direksiyonDuzelmeHizi * Time.deltaTime;
+                if (!(Mathf.Abs ( step ) <= Mathf.Abs ( this.direksiyonEgim ))) this.direksiyonEgim = 0; else if (!(this.direksiyonEgim <= 0)) this.direksiyonEgim -= step; else this.direksiyonEgim += step;
             }
         }
     }
@@ -66,8 +65,8 @@ public class Direksiyon : MonoBehaviour {
         Matrix4x4 oldMatrix = GUI.matrix;
         // The rotation only affects drawing. The matrix is restored so later GUI calls are not
         // rotated.
-        GUIUtility.RotateAroundPivot ( -(float) this.direksiyonEgim, (Vector2) this.direksiyonKonum.center + (Vector2) this.deltaPivot );
-        GUI.DrawTexture ( this.direksiyonKonum, (Texture) this.direksiyonTexture );
+        GUIUtility.RotateAroundPivot ( -this.direksiyonEgim, this.direksiyonKonum.center + this.deltaPivot );
+        GUI.DrawTexture ( this.direksiyonKonum, this.direksiyonTexture );
         GUI.matrix = oldMatrix;
     }
 }

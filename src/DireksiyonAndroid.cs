@@ -25,17 +25,17 @@ public class DireksiyonAndroid : MonoBehaviour {
     public virtual   void  Start (){
         // Sized from the screen: 720 px high gives 288 px, with the wheel placed 10 px from the
         // left at the bottom edge.
-        this.direksiyonEbat = (float) ( (float) Screen.height / 2.5000000f );
+        this.direksiyonEbat = Screen.height / 2.5f;
         this.direksiyonTutuluyor = false;
-        this.direksiyonKonum = new Rect ( (float) 10, (float) (Screen.height - (float) this.direksiyonEbat), (float) this.direksiyonEbat, (float) this.direksiyonEbat );
+        this.direksiyonKonum = new Rect ( 10, Screen.height - this.direksiyonEbat, this.direksiyonEbat, this.direksiyonEbat );
         // Centre in touch coordinates: x 10 + 144 = 154, y 720 - 432 - 144 = 144.
-        this.direksiyonMerkez = new Vector2 ( (float) this.direksiyonKonum.x + (float) this.direksiyonKonum.width * 0.5000000f, (float) (Screen.height - (float) this.direksiyonKonum.y - (float) this.direksiyonKonum.height * 0.5000000f) );
+        this.direksiyonMerkez = new Vector2 ( this.direksiyonKonum.x + this.direksiyonKonum.width * 0.5f, Screen.height - this.direksiyonKonum.y - this.direksiyonKonum.height * 0.5f );
         this.direksiyonEgim = 0;
     }
     public virtual   float  EgimiAl (){
         // Normalised and sign-flipped: +250 of 500 returns -0.5. The clamp in Update keeps the
         // result in -1..1.
-        return -(float) this.direksiyonEgim / (float) this.maksimumDonusAcisi;
+        return -this.direksiyonEgim / this.maksimumDonusAcisi;
     }
     public virtual   void  Update (){
         print ( this.direksiyonEgim );
@@ -48,39 +48,39 @@ public class DireksiyonAndroid : MonoBehaviour {
             Touch[] touches = Input.touches;
             // Only the grabbing finger is followed. On its Ended or Canceled frame its position is
             // still applied before the wheel lets go.
-            for (int count = ((System.Array)(touches)).Length; i<count; i++) if (touches[i].fingerId == (int) this.parmakId) {
+            for (int count = touches.Length; i<count; i++) if (touches[i].fingerId == this.parmakId) {
                 touchPos = touches[i].position;
                 if (touches[i].phase == TouchPhase.Ended || touches[i].phase == TouchPhase.Canceled) this.direksiyonTutuluyor = false;
             }
             angle = Vector2.Angle ( Vector2.up, touchPos - this.direksiyonMerkez );
             // The 20 px dead zone around the centre skips frames where the unsigned angle would
             // jump.
-            if (!((float) Vector2.Distance ( touchPos, (Vector2) this.direksiyonMerkez ) <= 20)) if (!((float) touchPos.x <= (float) this.direksiyonMerkez.x)) this.direksiyonEgim -= (float) angle - (float) this.direksiyonEskiEgim; else this.direksiyonEgim += (float) angle - (float) this.direksiyonEskiEgim;
-            if (!((float) this.direksiyonEgim <= (float) this.maksimumDonusAcisi)) this.direksiyonEgim = this.maksimumDonusAcisi; else if (!((float) this.direksiyonEgim >= (float) -this.maksimumDonusAcisi)) this.direksiyonEgim = -this.maksimumDonusAcisi;
+            if (!(Vector2.Distance ( touchPos, this.direksiyonMerkez ) <= 20)) if (!(touchPos.x <= this.direksiyonMerkez.x)) this.direksiyonEgim -= angle - this.direksiyonEskiEgim; else this.direksiyonEgim += angle - this.direksiyonEskiEgim;
+            if (!(this.direksiyonEgim <= this.maksimumDonusAcisi)) this.direksiyonEgim = this.maksimumDonusAcisi; else if (!(this.direksiyonEgim >= -this.maksimumDonusAcisi)) this.direksiyonEgim = -this.maksimumDonusAcisi;
             this.direksiyonEskiEgim = angle;
         } else {
             int j = 0;
             Touch[] newTouches = Input.touches;
             // Any Began touch inside the rect grabs the wheel. If several begin there in one
             // frame, the last one's fingerId wins.
-            for (int newCount = ((System.Array)(newTouches)).Length; j<newCount; j++) if (newTouches[j].phase == TouchPhase.Began) if (this.direksiyonKonum.Contains ( new Vector2 ( newTouches[j].position.x, (float) (Screen.height - newTouches[j].position.y) ) )) {
+            for (int newCount = newTouches.Length; j<newCount; j++) if (newTouches[j].phase == TouchPhase.Began) if (this.direksiyonKonum.Contains ( new Vector2 ( newTouches[j].position.x, Screen.height - newTouches[j].position.y ) )) {
                 this.direksiyonTutuluyor = true;
                 this.direksiyonEskiEgim = Vector2.Angle ( Vector2.up, newTouches[j].position - this.direksiyonMerkez );
-                this.parmakId = (int) newTouches[j].fingerId;
+                this.parmakId = newTouches[j].fingerId;
             }
             // Self-centres at direksiyonDuzelmeHizi degrees per second once released, snapping to
             // 0 instead of overshooting.
-            if (!Mathf.Approximately ( 0, (float) this.direksiyonEgim )) {
-                step = (float) this.direksiyonDuzelmeHizi * Time.deltaTime;
-                if (!(Mathf.Abs ( step ) <= Mathf.Abs ( (float) this.direksiyonEgim ))) this.direksiyonEgim = 0; else if (!((float) this.direksiyonEgim <= 0)) this.direksiyonEgim -= (float) step; else this.direksiyonEgim += (float) step;
+            if (!Mathf.Approximately ( 0, this.direksiyonEgim )) {
+                step = this.direksiyonDuzelmeHizi * Time.deltaTime;
+                if (!(Mathf.Abs ( step ) <= Mathf.Abs ( this.direksiyonEgim ))) this.direksiyonEgim = 0; else if (!(this.direksiyonEgim <= 0)) this.direksiyonEgim -= step; else this.direksiyonEgim += step;
             }
         }
     }
     public virtual   void  OnGUI (){
         // The matrix is restored after drawing so other GUI stays unrotated.
         Matrix4x4 oldMatrix = GUI.matrix;
-        GUIUtility.RotateAroundPivot ( -(float) this.direksiyonEgim, (Vector2) this.direksiyonKonum.center + (Vector2) this.deltaPivot );
-        GUI.DrawTexture ( this.direksiyonKonum, (Texture) this.direksiyonTexture );
+        GUIUtility.RotateAroundPivot ( -this.direksiyonEgim, this.direksiyonKonum.center + this.deltaPivot );
+        GUI.DrawTexture ( this.direksiyonKonum, this.direksiyonTexture );
         GUI.matrix = oldMatrix;
     }
 }

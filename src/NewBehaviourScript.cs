@@ -12,6 +12,6 @@ public class NewBehaviourScript : MonoBehaviour {
         Touch[] touches = Input.touches;
         // Loads "mainmenu" only while a touch rests Stationary on the menu texture; touches that
         // are Began or Moved there do nothing.
-        for (int count = ((System.Array)(touches)).Length; i<count; i++) if (touches[i].phase == TouchPhase.Stationary && ( this.menu ).HitTest ( touches[i].position )) Application.LoadLevel ( "mainmenu" );
+        for (int count = touches.Length; i<count; i++) if (touches[i].phase == TouchPhase.Stationary && this.menu.HitTest ( touches[i].position )) Application.LoadLevel ( "mainmenu" );
     }
 }
