@@ -60,19 +60,18 @@ public class arabamenu : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var flag = true;
-		var num = 0;
+		var i = 0;
 		var touches = Input.touches;
-		var num2 = touches.Length;
-		while (num < num2)
+		var count = touches.Length;
+		while (i < count)
 		{
 			// Only a touch's Began phase counts, so holding a finger on a button selects once
 			// rather than every frame.
-			if (touches[num].phase == TouchPhase.Began)
+			if (touches[i].phase == TouchPhase.Began)
 			{
 				// If several touches start in one frame, the last matching button processed
 				// decides which car is shown.
-				if (car1gecis.HitTest(touches[num].position))
+				if (car1gecis.HitTest(touches[i].position))
 				{
 					car1.gameObject.active = true;
 					car2.gameObject.active = false;
@@ -82,9 +81,9 @@ public class arabamenu : MonoBehaviour
 				}
 			}
 
-			if (touches[num].phase == TouchPhase.Began)
+			if (touches[i].phase == TouchPhase.Began)
 			{
-				if (car2gecis.HitTest(touches[num].position))
+				if (car2gecis.HitTest(touches[i].position))
 				{
 					car1.gameObject.active = false;
 					car2.gameObject.active = true;
@@ -94,9 +93,9 @@ public class arabamenu : MonoBehaviour
 				}
 			}
 
-			if (touches[num].phase == TouchPhase.Began)
+			if (touches[i].phase == TouchPhase.Began)
 			{
-				if (car3gecis.HitTest(touches[num].position))
+				if (car3gecis.HitTest(touches[i].position))
 				{
 					car1.gameObject.active = false;
 					car2.gameObject.active = false;
@@ -106,9 +105,9 @@ public class arabamenu : MonoBehaviour
 				}
 			}
 
-			if (touches[num].phase == TouchPhase.Began)
+			if (touches[i].phase == TouchPhase.Began)
 			{
-				if (car4gecis.HitTest(touches[num].position))
+				if (car4gecis.HitTest(touches[i].position))
 				{
 					car1.gameObject.active = false;
 					car2.gameObject.active = false;
@@ -118,9 +117,9 @@ public class arabamenu : MonoBehaviour
 				}
 			}
 
-			if (touches[num].phase == TouchPhase.Began)
+			if (touches[i].phase == TouchPhase.Began)
 			{
-				if (car5gecis.HitTest(touches[num].position))
+				if (car5gecis.HitTest(touches[i].position))
 				{
 					car1.gameObject.active = false;
 					car2.gameObject.active = false;
@@ -130,13 +129,13 @@ public class arabamenu : MonoBehaviour
 				}
 			}
 
-			num++;
+			i++;
 		}
 
 		// Flags are derived from which car object is active, not from the touch itself. If more
 		// than one car were active, the later check overwrites the earlier and the
 		// highest-numbered active car wins.
-		if (car1.gameObject.active == flag)
+		if (car1.gameObject.active)
 		{
 			car1s = true;
 			car2s = false;
@@ -145,7 +144,7 @@ public class arabamenu : MonoBehaviour
 			car5s = false;
 		}
 
-		if (car2.gameObject.active == flag)
+		if (car2.gameObject.active)
 		{
 			car1s = false;
 			car2s = true;
@@ -154,7 +153,7 @@ public class arabamenu : MonoBehaviour
 			car5s = false;
 		}
 
-		if (car3.gameObject.active == flag)
+		if (car3.gameObject.active)
 		{
 			car1s = false;
 			car2s = false;
@@ -163,7 +162,7 @@ public class arabamenu : MonoBehaviour
 			car5s = false;
 		}
 
-		if (car4.gameObject.active == flag)
+		if (car4.gameObject.active)
 		{
 			car1s = false;
 			car2s = false;
@@ -174,7 +173,7 @@ public class arabamenu : MonoBehaviour
 
 		// The early return skips the car5 branch; flags set by the earlier checks stay as they
 		// are.
-		if (car5.gameObject.active != flag)
+		if (!car5.gameObject.active)
 		{
 			return;
 		}

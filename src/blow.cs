@@ -17,21 +17,21 @@ public class blow : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var num = 0;
+		var i = 0;
 		var touches = Input.touches;
-		var num2 = touches.Length;
-		while (num < num2)
+		var count = touches.Length;
+		while (i < count)
 		{
 			// Play restarts a playing clip, so it is called only once the clip has stopped.
-			if (touches[num].phase == TouchPhase.Stationary)
+			if (touches[i].phase == TouchPhase.Stationary)
 			{
-				if (GasButton.HitTest(touches[num].position) && !dg.isPlaying)
+				if (GasButton.HitTest(touches[i].position) && !dg.isPlaying)
 				{
 					dg.Play();
 				}
 			}
 
-			num++;
+			i++;
 		}
 	}
 }

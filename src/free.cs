@@ -21,21 +21,21 @@ public class free : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var num = 0;
+		var i = 0;
 		var touches = Input.touches;
-		var num2 = touches.Length;
-		while (num < num2)
+		var count = touches.Length;
+		while (i < count)
 		{
 			// Ended triggers on finger release over the button.
-			if (touches[num].phase == TouchPhase.Ended)
+			if (touches[i].phase == TouchPhase.Ended)
 			{
-				if (dn.HitTest(touches[num].position))
+				if (dn.HitTest(touches[i].position))
 				{
 					Application.LoadLevel("free");
 				}
 			}
 
-			num++;
+			i++;
 		}
 	}
 }

@@ -29,30 +29,29 @@ public class kameracontrol : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var flag = true;
-		var num = 0;
+		var i = 0;
 		var touches = Input.touches;
-		var num2 = touches.Length;
-		while (num < num2)
+		var count = touches.Length;
+		while (i < count)
 		{
 			// Began phase means one switch per tap.
-			if (touches[num].phase == TouchPhase.Began && kamera.HitTest(touches[num].position))
+			if (touches[i].phase == TouchPhase.Began && kamera.HitTest(touches[i].position))
 			{
 				// The else-if chain advances exactly one step per tap, since each branch makes the
 				// next condition true.
-				if (arka.gameObject.active == flag)
+				if (arka.gameObject.active)
 				{
 					arka.gameObject.active = false;
 					on.gameObject.active = true;
 					top.gameObject.active = false;
 				}
-				else if (on.gameObject.active == flag)
+				else if (on.gameObject.active)
 				{
 					on.gameObject.active = false;
 					arka.gameObject.active = false;
 					top.gameObject.active = true;
 				}
-				else if (top.gameObject.active == flag)
+				else if (top.gameObject.active)
 				{
 					on.gameObject.active = false;
 					arka.gameObject.active = true;
@@ -60,7 +59,7 @@ public class kameracontrol : MonoBehaviour
 				}
 			}
 
-			num++;
+			i++;
 		}
 	}
 }

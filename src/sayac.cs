@@ -65,14 +65,13 @@ public class sayac : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var flag = true;
-		var num = 0;
+		var i = 0;
 		var touches = Input.touches;
-		var num2 = touches.Length;
-		while (num < num2)
+		var count = touches.Length;
+		while (i < count)
 		{
 			// Began comes once per tap, so each tap steps one car however long the finger rests.
-			if (touches[num].phase == TouchPhase.Began && ok.HitTest(touches[num].position))
+			if (touches[i].phase == TouchPhase.Began && ok.HitTest(touches[i].position))
 			{
 				say++;
 				// Wraps past the last car: 7 plus 1 becomes 8 and is reset to 1.
@@ -161,16 +160,16 @@ public class sayac : MonoBehaviour
 				}
 			}
 
-			num++;
+			i++;
 		}
 
-		var num3 = 0;
-		var touches2 = Input.touches;
-		var num4 = touches2.Length;
-		while (num3 < num4)
+		var j = 0;
+		var leftTouches = Input.touches;
+		var leftCount = leftTouches.Length;
+		while (j < leftCount)
 		{
 			// Left arrow uses the same Began rule and steps backwards.
-			if (touches2[num3].phase == TouchPhase.Began && solok.HitTest(touches2[num3].position))
+			if (leftTouches[j].phase == TouchPhase.Began && solok.HitTest(leftTouches[j].position))
 			{
 				say--;
 				// Wraps before the first car: 1 minus 1 becomes 0 and is reset to 7.
@@ -257,12 +256,12 @@ public class sayac : MonoBehaviour
 				}
 			}
 
-			num3++;
+			j++;
 		}
 
 		// Flags are rebuilt each frame from the active car object, so they follow the display
 		// rather than say directly. With several cars active, the highest-numbered one wins.
-		if (car1.gameObject.active == flag)
+		if (car1.gameObject.active)
 		{
 			car1s = true;
 			car2s = false;
@@ -273,7 +272,7 @@ public class sayac : MonoBehaviour
 			car7s = false;
 		}
 
-		if (car2.gameObject.active == flag)
+		if (car2.gameObject.active)
 		{
 			car1s = false;
 			car2s = true;
@@ -284,7 +283,7 @@ public class sayac : MonoBehaviour
 			car7s = false;
 		}
 
-		if (car3.gameObject.active == flag)
+		if (car3.gameObject.active)
 		{
 			car1s = false;
 			car2s = false;
@@ -295,7 +294,7 @@ public class sayac : MonoBehaviour
 			car7s = false;
 		}
 
-		if (car4.gameObject.active == flag)
+		if (car4.gameObject.active)
 		{
 			car1s = false;
 			car2s = false;
@@ -306,7 +305,7 @@ public class sayac : MonoBehaviour
 			car7s = false;
 		}
 
-		if (car5.gameObject.active == flag)
+		if (car5.gameObject.active)
 		{
 			car1s = false;
 			car2s = false;
@@ -317,7 +316,7 @@ public class sayac : MonoBehaviour
 			car7s = false;
 		}
 
-		if (car6.gameObject.active == flag)
+		if (car6.gameObject.active)
 		{
 			car1s = false;
 			car2s = false;
@@ -329,7 +328,7 @@ public class sayac : MonoBehaviour
 		}
 
 		// Returns early unless car7 is shown, leaving flags from the checks above in place.
-		if (car7.gameObject.active != flag)
+		if (!car7.gameObject.active)
 		{
 			return;
 		}

@@ -39,10 +39,9 @@ public class staticaraba : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var flag = true;
 		// Reads static flags, so it relies on sayac having set them in an earlier frame or scene;
 		// they persist across scene loads.
-		if (sayac.car1s == flag)
+		if (sayac.car1s)
 		{
 			car1.gameObject.active = true;
 			car2.gameObject.active = false;
@@ -53,7 +52,7 @@ public class staticaraba : MonoBehaviour
 			car7.gameObject.active = false;
 		}
 
-		if (sayac.car2s == flag)
+		if (sayac.car2s)
 		{
 			car1.gameObject.active = false;
 			car2.gameObject.active = true;
@@ -64,7 +63,7 @@ public class staticaraba : MonoBehaviour
 			car7.gameObject.active = false;
 		}
 
-		if (sayac.car3s == flag)
+		if (sayac.car3s)
 		{
 			car1.gameObject.active = false;
 			car2.gameObject.active = false;
@@ -75,7 +74,7 @@ public class staticaraba : MonoBehaviour
 			car7.gameObject.active = false;
 		}
 
-		if (sayac.car4s == flag)
+		if (sayac.car4s)
 		{
 			car1.gameObject.active = false;
 			car2.gameObject.active = false;
@@ -86,7 +85,7 @@ public class staticaraba : MonoBehaviour
 			car7.gameObject.active = false;
 		}
 
-		if (sayac.car5s == flag)
+		if (sayac.car5s)
 		{
 			car1.gameObject.active = false;
 			car2.gameObject.active = false;
@@ -97,7 +96,7 @@ public class staticaraba : MonoBehaviour
 			car7.gameObject.active = false;
 		}
 
-		if (sayac.car6s == flag)
+		if (sayac.car6s)
 		{
 			car1.gameObject.active = false;
 			car2.gameObject.active = false;
@@ -109,7 +108,7 @@ public class staticaraba : MonoBehaviour
 		}
 
 		// Later checks override earlier ones if more than one flag were true.
-		if (sayac.car7s != flag)
+		if (!sayac.car7s)
 		{
 			return;
 		}
