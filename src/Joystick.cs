@@ -45,7 +45,7 @@ public class Joystick : MonoBehaviour
 	{
 		if (!dinamikKonumlandir)
 		{
-			if (solBoslukPixel < 0 | asagiBoslukPixel < 0)
+			if (solBoslukPixel < 0 || asagiBoslukPixel < 0)
 			{
 				// Example: on an 800 wide screen, 15 percent gives a left margin of 120 pixels.
 				solBoslukPixel = (int)(Screen.width * solBoslukYuzde / 100f);
@@ -68,53 +68,53 @@ public class Joystick : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var flag = false;
-		var num = 0;
+		var parmakBulundu = false;
+		var i = 0;
 		var touches = Input.touches;
-		var num2 = touches.Length;
-		while (num < num2)
+		var count = touches.Length;
+		while (i < count)
 		{
 			// Only one finger controls the stick; others are ignored until it lifts.
 			if (parmakId == -1)
 			{
-				if (touches[num].phase == TouchPhase.Began)
+				if (touches[i].phase == TouchPhase.Began)
 				{
 					if (!dinamikKonumlandir)
 					{
-						if (joystickRect.Contains(new Vector2(touches[num].position.x, Screen.height - touches[num].position.y)))
+						if (joystickRect.Contains(new Vector2(touches[i].position.x, Screen.height - touches[i].position.y)))
 						{
-							parmakId = touches[num].fingerId;
-							JoystickKimildat(touches[num].position);
-							flag = true;
+							parmakId = touches[i].fingerId;
+							JoystickKimildat(touches[i].position);
+							parmakBulundu = true;
 						}
 					}
-					else if (JoystickOlusturulsunMu(new Vector2(touches[num].position.x, Screen.height - touches[num].position.y)))
+					else if (JoystickOlusturulsunMu(new Vector2(touches[i].position.x, Screen.height - touches[i].position.y)))
 					{
-						parmakId = touches[num].fingerId;
-						flag = true;
-						joystickRect = new Rect(touches[num].position.x - (joystickEbat / 2), Screen.height - touches[num].position.y - (joystickEbat / 2), joystickEbat, joystickEbat);
+						parmakId = touches[i].fingerId;
+						parmakBulundu = true;
+						joystickRect = new Rect(touches[i].position.x - (joystickEbat / 2), Screen.height - touches[i].position.y - (joystickEbat / 2), joystickEbat, joystickEbat);
 						joystickGorunumRect = joystickRect;
 						// x is taken straight from the touch, while y is the rect centre in GUI
 						// coordinates.
-						merkezNoktasi = new Vector2(touches[num].position.x, joystickRect.y + (joystickEbat / 2));
+						merkezNoktasi = new Vector2(touches[i].position.x, joystickRect.y + (joystickEbat / 2));
 					}
 				}
 			}
-			else if (parmakId == touches[num].fingerId)
+			else if (parmakId == touches[i].fingerId)
 			{
-				flag = true;
-				if (touches[num].phase == TouchPhase.Moved)
+				parmakBulundu = true;
+				if (touches[i].phase == TouchPhase.Moved)
 				{
-					JoystickKimildat(touches[num].position);
+					JoystickKimildat(touches[i].position);
 				}
 			}
 
-			num++;
+			i++;
 		}
 
 		// If the owning finger is no longer present the stick recentres and releases. In dynamic
 		// mode it fades over about 0.2 seconds.
-		if (!flag)
+		if (!parmakBulundu)
 		{
 			parmakId = -1;
 			sonuc = Vector2.zero;
@@ -160,8 +160,8 @@ public class Joystick : MonoBehaviour
 		// Clamps the knob to the movement radius, so sonuc never exceeds length 1.
 		if (!(Vector2.Distance(pozisyon, merkezNoktasi) <= hareketAlaniYaricap))
 		{
-			var vector = (pozisyon - merkezNoktasi).normalized;
-			pozisyon = merkezNoktasi + (vector * hareketAlaniYaricap);
+			var yon = (pozisyon - merkezNoktasi).normalized;
+			pozisyon = merkezNoktasi + (yon * hareketAlaniYaricap);
 		}
 
 		joystickGorunumRect.x = pozisyon.x - (joystickEbat / 2);
@@ -182,15 +182,11 @@ public class Joystick : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		var color = GUI.color;
-		float num;
-		color.a = num = gorunurluk;
-		Color color2;
-		GUI.color = color2 = color;
+		color.a = gorunurluk;
+		GUI.color = color;
 		GUI.DrawTexture(joystickGorunumRect, joystickTexture);
-		float num2;
-		var color3 = GUI.color;
-		color3.a = num2 = 1f;
-		Color color4;
-		GUI.color = color4 = color3;
+		color = GUI.color;
+		color.a = 1f;
+		GUI.color = color;
 	}
 }
