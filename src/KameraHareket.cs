@@ -24,10 +24,9 @@ public class KameraHareket : MonoBehaviour
 	public virtual void Update()
 	{
 		transform.position = Tractor.position;
-		var vector = Vector2.zero;
-		vector = joystick.sonuc;
+		var sonuc = joystick.sonuc;
 		// A full deflection turns the rig 80 degrees per second.
-		transform.Rotate(0f, -vector.x * 80f * Time.deltaTime, 0f);
-		kameraObjesi.RotateAround(transform.position, transform.right, vector.y * 80f * Time.deltaTime);
+		transform.Rotate(0f, -sonuc.x * 80f * Time.deltaTime, 0f);
+		kameraObjesi.RotateAround(transform.position, transform.right, sonuc.y * 80f * Time.deltaTime);
 	}
 }

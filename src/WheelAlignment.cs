@@ -17,30 +17,30 @@ public class WheelAlignment : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var raycastHit = default(RaycastHit);
-		var vector = CorrespondingCollider.transform.TransformPoint(CorrespondingCollider.center);
+		RaycastHit hit;
+		var wheelCenter = CorrespondingCollider.transform.TransformPoint(CorrespondingCollider.center);
 		// Ray length is suspension travel plus radius, so a hit means the wheel is touching ground
 		// within suspension range.
-		if (Physics.Raycast(vector, -CorrespondingCollider.transform.up, out raycastHit, CorrespondingCollider.suspensionDistance + CorrespondingCollider.radius))
+		if (Physics.Raycast(wheelCenter, -CorrespondingCollider.transform.up, out hit, CorrespondingCollider.suspensionDistance + CorrespondingCollider.radius))
 		{
-			transform.position = raycastHit.point + (CorrespondingCollider.transform.up * CorrespondingCollider.radius);
+			transform.position = hit.point + (CorrespondingCollider.transform.up * CorrespondingCollider.radius);
 		}
 		else
 		{
 			// With no ground in reach the wheel hangs at full suspension extension below the
 			// collider centre.
-			transform.position = vector - (CorrespondingCollider.transform.up * CorrespondingCollider.suspensionDistance);
+			transform.position = wheelCenter - (CorrespondingCollider.transform.up * CorrespondingCollider.suspensionDistance);
 		}
 
 		transform.rotation = CorrespondingCollider.transform.rotation * Quaternion.Euler(RotationValue, CorrespondingCollider.steerAngle, 0f);
 		// rpm times 6 gives degrees per second, since one revolution is 360 degrees over 60
 		// seconds; 100 rpm adds 600 degrees per second.
 		RotationValue += ((CorrespondingCollider.rpm * 6f) * Time.deltaTime);
-		var raycastHit2 = default(WheelHit);
-		CorrespondingCollider.GetGroundHit(out raycastHit2);
+		WheelHit groundHit;
+		CorrespondingCollider.GetGroundHit(out groundHit);
 		// Only sideways slip above 10 spawns a slip effect; one instance is created every frame
 		// while that holds.
-		if (Mathf.Abs(raycastHit2.sidewaysSlip) <= 10f)
+		if (Mathf.Abs(groundHit.sidewaysSlip) <= 10f)
 		{
 			return;
 		}
@@ -50,6 +50,6 @@ public class WheelAlignment : MonoBehaviour
 			return;
 		}
 
-		UnityEngine.Object.Instantiate(SlipPrefab, raycastHit2.point, Quaternion.identity);
+		UnityEngine.Object.Instantiate(SlipPrefab, groundHit.point, Quaternion.identity);
 	}
 }

@@ -14,8 +14,8 @@ public class duman : MonoBehaviour {
 	skidMarkPrefab.gameObject.active =false;
 	// Puts the smoke smokeDepth below this object's start position, for example y 1.0 becomes 0.6.
 	skidSmoke.transform.position = transform.position;
-   float horizontalSpacing = skidSmoke.transform.position.y - smokeDepth;
-   skidSmoke.transform.position = new Vector3(skidSmoke.transform.position.x, horizontalSpacing, skidSmoke.transform.position.z);
+   float smokeHeight = skidSmoke.transform.position.y - smokeDepth;
+   skidSmoke.transform.position = new Vector3(skidSmoke.transform.position.x, smokeHeight, skidSmoke.transform.position.z);
 		
 
 	}

@@ -16,13 +16,10 @@ public class playmain : MonoBehaviour {
 		textColor.a = Mathf.Sin(Time.time * 5);
 		Playmain.color = textColor;
 		
-		int index;
-		Touch currentTouch;
-		for (index = 0, currentTouch = new Touch(); index < Input.touches.Length;) {
-			currentTouch = Input.touches[index];
+		for (int index = 0; index < Input.touches.Length; index++) {
+			Touch currentTouch = Input.touches[index];
 			if (currentTouch.phase == TouchPhase.Stationary && Playmain.HitTest(currentTouch.position))
 				Application.LoadLevel("levelmenu");
-			index++;
 		}
 	}
 }
